@@ -22,7 +22,7 @@ namespace Java.Lang {
 		/// </summary>
 		protected Object (IntPtr handle, JniHandleOwnership transfer)
 		{
-			object instance = handle == IntPtr.Zero ? JavaVM.NewObject (BoundClassName (GetType ()), "()V", global::System.Array.Empty<object> ()) : JavaVM.Deref (handle);
+			object instance = handle == IntPtr.Zero ? JavaVM.NewObject (BoundClassName (GetType ()), "()V", Array.Empty<object> ()) : JavaVM.Deref (handle);
 			Handle = handle != IntPtr.Zero && transfer == JniHandleOwnership.TransferLocalRef ? handle : JavaVM.NewLocalRef (instance);
 			JavaVM.SetPeer (instance, this);
 		}
