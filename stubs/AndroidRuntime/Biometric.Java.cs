@@ -19,6 +19,8 @@ namespace StandIn.JavaClasses {
 
 		internal bool AllowsDeviceCredential => deviceCredentialAllowed || (allowedAuthenticators & DeviceCredential) != 0;
 
+		internal bool HasNegativeButton => !string.IsNullOrEmpty (negativeButtonText);
+
 		internal PromptInfo Copy () => (PromptInfo) MemberwiseClone ();
 
 		public string getTitle () => title;
@@ -50,10 +52,9 @@ namespace StandIn.JavaClasses {
 		{
 			if (string.IsNullOrEmpty (info.title))
 				throw new ArgumentException ("IllegalArgumentException: the prompt has no title");
-			bool negativeButton = !string.IsNullOrEmpty (info.negativeButtonText);
-			if (info.AllowsDeviceCredential && negativeButton)
+			if (info.AllowsDeviceCredential && info.HasNegativeButton)
 				throw new ArgumentException ("IllegalArgumentException: a prompt that allows the device credential has no negative button");
-			if (!info.AllowsDeviceCredential && !negativeButton)
+			if (!info.AllowsDeviceCredential && !info.HasNegativeButton)
 				throw new ArgumentException ("IllegalArgumentException: the prompt needs a negative button text or the device credential");
 			return info.Copy ();
 		}

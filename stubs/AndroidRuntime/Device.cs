@@ -52,7 +52,7 @@ namespace StandIn {
 		public static void PressNegativeButton ()
 		{
 			BiometricPrompt prompt = shown;
-			if (prompt != null && !string.IsNullOrEmpty (prompt.info.negativeButtonText) && End (prompt))
+			if (prompt != null && prompt.info.HasNegativeButton && End (prompt))
 				prompt.Error (13, prompt.info.negativeButtonText);
 		}
 	}
