@@ -8,7 +8,7 @@ namespace Microsoft.Office.PrivacyGuard
     /// </summary>
     public static class RegularExpressions
     {
-        public static readonly Regex EmailExpression = new("([A-Z0-9_]|\\.|%2E){1,50}(@|_AT_|%40)([A-Z0-9_]{1,50}(\\.|_|%2E))+(COM|ORG|GOV|EDU)", RegexOptions.Compiled | RegexOptions.Singleline);
+        public static readonly Regex EmailExpression = new("([A-Z0-9_]|\\.|%2E){1,50}(@|_AT_|%40)([A-Z0-9]{1,50}(\\.|_|%2E))+(COM|ORG|GOV|EDU)", RegexOptions.Compiled | RegexOptions.Singleline);
 
         public static readonly Regex DirectoryExpression = new("([A-Z]:|\\\\)(\\\\\\\\{0,1}\\w+)+", RegexOptions.Compiled | RegexOptions.Singleline);
 

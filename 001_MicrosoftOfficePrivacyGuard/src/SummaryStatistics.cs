@@ -56,30 +56,42 @@ namespace Microsoft.Office.PrivacyGuard
         {
             // A Mutex belongs to the thread that acquired it, so WaitOne and ReleaseMutex must run
             // on the same thread; keep any await or thread switch out of the span between them.
-            m_statsMutex.WaitOne(m_mutexTimeOutInMilliseconds);
+            bool acquired = m_statsMutex.WaitOne(m_mutexTimeOutInMilliseconds);
             ++m_concernsNotified;
-            m_statsMutex.ReleaseMutex();
+            if (acquired)
+            {
+                m_statsMutex.ReleaseMutex();
+            }
         }
 
         public void IncrementEventsIgnored()
         {
-            m_statsMutex.WaitOne(m_mutexTimeOutInMilliseconds);
+            bool acquired = m_statsMutex.WaitOne(m_mutexTimeOutInMilliseconds);
             ++m_eventsIgnored;
-            m_statsMutex.ReleaseMutex();
+            if (acquired)
+            {
+                m_statsMutex.ReleaseMutex();
+            }
         }
 
         public void IncrementEventsInspected()
         {
-            m_statsMutex.WaitOne(m_mutexTimeOutInMilliseconds);
+            bool acquired = m_statsMutex.WaitOne(m_mutexTimeOutInMilliseconds);
             ++m_eventsInspected;
-            m_statsMutex.ReleaseMutex();
+            if (acquired)
+            {
+                m_statsMutex.ReleaseMutex();
+            }
         }
 
         public void IncrementSemanticContextsInspected()
         {
-            m_statsMutex.WaitOne(m_mutexTimeOutInMilliseconds);
+            bool acquired = m_statsMutex.WaitOne(m_mutexTimeOutInMilliseconds);
             ++m_semanticContextsInspected;
-            m_statsMutex.ReleaseMutex();
+            if (acquired)
+            {
+                m_statsMutex.ReleaseMutex();
+            }
         }
 
         /// <summary>
@@ -89,8 +101,8 @@ namespace Microsoft.Office.PrivacyGuard
         {
             // The read and the reset happen under one hold of the mutex, so an increment from
             // another thread lands either in this snapshot or in the next one, never between the
-            // read and the reset.
-            m_statsMutex.WaitOne(m_mutexTimeOutInMilliseconds);
+            // read and the reset. Past the timeout they run unheld, as the increments do.
+            bool acquired = m_statsMutex.WaitOne(m_mutexTimeOutInMilliseconds);
             List<KeyValuePair<string, ulong>> summaryStatistics = new List<KeyValuePair<string, ulong>>();
 
             summaryStatistics.Add(new KeyValuePair<string, ulong>(m_concernsNotifiedFieldName, m_concernsNotified));
@@ -107,7 +119,10 @@ namespace Microsoft.Office.PrivacyGuard
                 m_semanticContextsInspected = 0;
             }
 
-            m_statsMutex.ReleaseMutex();
+            if (acquired)
+            {
+                m_statsMutex.ReleaseMutex();
+            }
 
             return summaryStatistics;
         }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace Microsoft.Office.PrivacyGuard.Tests
@@ -52,6 +54,16 @@ namespace Microsoft.Office.PrivacyGuard.Tests
         {
             Assert.Equal(value, expression.Match(text.ToUpperInvariant()).Value);
             Assert.DoesNotMatch(expression, text.ToLowerInvariant());
+        }
+
+        // An underscore after the at-word separates domain parts; a long name with no domain ends fast.
+        [Fact]
+        public void EmailExpressionSplitsUnderscoredDomainPartsOnce()
+        {
+            Assert.Equal("BOB_AT_MY_SERVER_CONTOSO_COM", RegularExpressions.EmailExpression.Match("BOB_AT_MY_SERVER_CONTOSO_COM!").Value);
+            Task<bool> match = Task.Run(() => RegularExpressions.EmailExpression.IsMatch("USER_AT_" + string.Concat(Enumerable.Repeat("PART_", 40)) + "END"));
+            Assert.True(match.Wait(TimeSpan.FromSeconds(10)));
+            Assert.False(match.Result);
         }
 
         [Theory]
@@ -109,6 +121,28 @@ namespace Microsoft.Office.PrivacyGuard.Tests
                 }
             });
             Assert.Equal(8000UL, statistics.GetSummaryStatistics(true).Single(counter => counter.Key == "EventsInspected").Value);
+        }
+
+        // Another thread holds the counters' mutex past the timeout: the count and the snapshot go on.
+        [Fact]
+        public void SummaryStatisticsCountWhileTheMutexIsHeldPastTheTimeout()
+        {
+            Mutex mutex = (Mutex)typeof(SummaryStatistics).GetField("m_statsMutex", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            using ManualResetEventSlim held = new ManualResetEventSlim(), done = new ManualResetEventSlim();
+            Thread holder = new Thread(() => { mutex.WaitOne(); held.Set(); done.Wait(); mutex.ReleaseMutex(); });
+            holder.Start();
+            held.Wait();
+            try
+            {
+                SummaryStatistics statistics = new SummaryStatistics(false);
+                statistics.IncrementEventsIgnored();
+                Assert.Equal(1UL, statistics.GetSummaryStatistics(true).Single(counter => counter.Key == "EventsIgnored").Value);
+            }
+            finally
+            {
+                done.Set();
+                holder.Join();
+            }
         }
     }
 }
