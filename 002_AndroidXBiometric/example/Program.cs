@@ -23,9 +23,9 @@ namespace AndroidX.Biometric.Example {
 			Console.WriteLine ("failed");
 		}
 
-		public override void OnAuthenticationError (int code, global::Java.Lang.ICharSequence message)
+		public override void OnAuthenticationError (int errorCode, global::Java.Lang.ICharSequence errorMessage)
 		{
-			Console.WriteLine ($"error {code}: {message}");
+			Console.WriteLine ($"error {errorCode}: {errorMessage}");
 		}
 	}
 

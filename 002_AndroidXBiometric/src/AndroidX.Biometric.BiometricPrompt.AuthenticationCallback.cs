@@ -9,23 +9,23 @@ namespace AndroidX.Biometric {
 		public abstract partial class AuthenticationCallback : global::Java.Lang.Object {
 			// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt.AuthenticationCallback']/method[@name='onAuthenticationError' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='java.lang.CharSequence']]"
 			[Register ("onAuthenticationError", "(ILjava/lang/CharSequence;)V", "GetOnAuthenticationError_ILjava_lang_CharSequence_Handler")]
-			public virtual unsafe void OnAuthenticationError (int a, global::Java.Lang.ICharSequence b)
+			public virtual unsafe void OnAuthenticationError (int errorCode, global::Java.Lang.ICharSequence errorMessage)
 			{
 				const string __id = "onAuthenticationError.(ILjava/lang/CharSequence;)V";
 				// Creates a new local reference for the text, or zero for null. The finally below
 				// deletes it so that repeated calls do not fill the JNI local reference table.
-				IntPtr native_b = CharSequence.ToLocalJniHandle (b);
+				IntPtr native_errorMessage = CharSequence.ToLocalJniHandle (errorMessage);
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 					// The error code is passed on unchanged as a Java int.
-					__args [0] = new JniArgumentValue (a);
-					__args [1] = new JniArgumentValue (native_b);
+					__args [0] = new JniArgumentValue (errorCode);
+					__args [1] = new JniArgumentValue (native_errorMessage);
 					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 				} finally {
 					// This method created the reference, so it deletes it here, whether the call
 					// returned or threw.
-					JNIEnv.DeleteLocalRef (native_b);
-					global::System.GC.KeepAlive (b);
+					JNIEnv.DeleteLocalRef (native_errorMessage);
+					global::System.GC.KeepAlive (errorMessage);
 				}
 			}
 
@@ -33,13 +33,13 @@ namespace AndroidX.Biometric {
 			/// Convenience overload. It wraps the string in a Java string for the call and disposes
 			/// the wrapper afterwards; a null string is passed as null.
 			/// </summary>
-			public void OnAuthenticationError (int a, string b)
+			public void OnAuthenticationError (int errorCode, string errorMessage)
 			{
-				global::Java.Lang.String jls_b = b == null ? null : new global::Java.Lang.String (b);
-				OnAuthenticationError (a, jls_b);
+				global::Java.Lang.String jls_errorMessage = errorMessage == null ? null : new global::Java.Lang.String (errorMessage);
+				OnAuthenticationError (errorCode, jls_errorMessage);
 				// Disposed only after the call, because Java reads the text during it. Disposing
 				// drops just the managed wrapper's reference.
-				jls_b?.Dispose ();
+				jls_errorMessage?.Dispose ();
 			}
 
 			static Delegate cb_onAuthenticationError_ILjava_lang_CharSequence_;
@@ -55,13 +55,13 @@ namespace AndroidX.Biometric {
 			/// Java calls this for onAuthenticationError on a managed subclass. The code and
 			/// message are forwarded unchanged to the managed override.
 			/// </summary>
-			static void n_OnAuthenticationError_ILjava_lang_CharSequence_ (IntPtr jnienv, IntPtr native__this, int a, IntPtr native_b)
+			static void n_OnAuthenticationError_ILjava_lang_CharSequence_ (IntPtr jnienv, IntPtr native__this, int errorCode, IntPtr native_errorMessage)
 			{
 				global::AndroidX.Biometric.BiometricPrompt.AuthenticationCallback __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.AuthenticationCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				// The message reference belongs to the Java caller, so it is wrapped without
 				// taking ownership.
-				global::Java.Lang.ICharSequence b = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_b, JniHandleOwnership.DoNotTransfer);
-				__this.OnAuthenticationError (a, b);
+				global::Java.Lang.ICharSequence errorMessage = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_errorMessage, JniHandleOwnership.DoNotTransfer);
+				__this.OnAuthenticationError (errorCode, errorMessage);
 			}
 #pragma warning restore 0169
 
@@ -96,15 +96,15 @@ namespace AndroidX.Biometric {
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt.AuthenticationCallback']/method[@name='onAuthenticationSucceeded' and count(parameter)=1 and parameter[1][@type='androidx.biometric.BiometricPrompt.AuthenticationResult']]"
 			[Register ("onAuthenticationSucceeded", "(Landroidx/biometric/BiometricPrompt$AuthenticationResult;)V", "GetOnAuthenticationSucceeded_Landroidx_biometric_BiometricPrompt_AuthenticationResult_Handler")]
-			public virtual unsafe void OnAuthenticationSucceeded (global::AndroidX.Biometric.BiometricPrompt.AuthenticationResult a)
+			public virtual unsafe void OnAuthenticationSucceeded (global::AndroidX.Biometric.BiometricPrompt.AuthenticationResult result)
 			{
 				const string __id = "onAuthenticationSucceeded.(Landroidx/biometric/BiometricPrompt$AuthenticationResult;)V";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue ((a == null) ? IntPtr.Zero : ((global::Java.Lang.Object) a).Handle);
+					__args [0] = new JniArgumentValue ((result == null) ? IntPtr.Zero : ((global::Java.Lang.Object) result).Handle);
 					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 				} finally {
-					global::System.GC.KeepAlive (a);
+					global::System.GC.KeepAlive (result);
 				}
 			}
 
@@ -121,11 +121,11 @@ namespace AndroidX.Biometric {
 			/// The result reference belongs to the Java caller. Wrapping it with DoNotTransfer
 			/// leaves its release to Java.
 			/// </summary>
-			static void n_OnAuthenticationSucceeded_Landroidx_biometric_BiometricPrompt_AuthenticationResult_ (IntPtr jnienv, IntPtr native__this, IntPtr native_a)
+			static void n_OnAuthenticationSucceeded_Landroidx_biometric_BiometricPrompt_AuthenticationResult_ (IntPtr jnienv, IntPtr native__this, IntPtr native_result)
 			{
 				global::AndroidX.Biometric.BiometricPrompt.AuthenticationCallback __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.AuthenticationCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::AndroidX.Biometric.BiometricPrompt.AuthenticationResult a = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.AuthenticationResult> (native_a, JniHandleOwnership.DoNotTransfer);
-				__this.OnAuthenticationSucceeded (a);
+				global::AndroidX.Biometric.BiometricPrompt.AuthenticationResult result = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.AuthenticationResult> (native_result, JniHandleOwnership.DoNotTransfer);
+				__this.OnAuthenticationSucceeded (result);
 			}
 #pragma warning restore 0169
 

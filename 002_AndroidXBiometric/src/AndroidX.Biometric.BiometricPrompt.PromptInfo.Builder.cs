@@ -42,13 +42,13 @@ namespace AndroidX.Biometric {
 
 				// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt.PromptInfo.Builder']/method[@name='setAllowedAuthenticators' and count(parameter)=1 and parameter[1][@type='int']]"
 				[Register ("setAllowedAuthenticators", "(I)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;", "GetSetAllowedAuthenticators_IHandler")]
-				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetAllowedAuthenticators (int a)
+				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetAllowedAuthenticators (int allowedAuthenticators)
 				{
 					const string __id = "setAllowedAuthenticators.(I)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;";
 					// The int is passed on unchanged. No check of which values are allowed is made
 					// on this side.
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (a);
+					__args [0] = new JniArgumentValue (allowedAuthenticators);
 					// Java returns the builder, so setters can be chained. The wrapper owns the
 					// returned local reference and releases it.
 					return global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
@@ -67,21 +67,21 @@ namespace AndroidX.Biometric {
 				/// Java calls this for an overriding managed subclass. It returns a new local
 				/// reference for the builder the override gives back.
 				/// </summary>
-				static IntPtr n_SetAllowedAuthenticators_I (IntPtr jnienv, IntPtr native__this, int a)
+				static IntPtr n_SetAllowedAuthenticators_I (IntPtr jnienv, IntPtr native__this, int allowedAuthenticators)
 				{
 					global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-					return JNIEnv.ToLocalJniHandle (__this.SetAllowedAuthenticators (a));
+					return JNIEnv.ToLocalJniHandle (__this.SetAllowedAuthenticators (allowedAuthenticators));
 				}
 #pragma warning restore 0169
 
 				// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt.PromptInfo.Builder']/method[@name='setConfirmationRequired' and count(parameter)=1 and parameter[1][@type='boolean']]"
 				[Register ("setConfirmationRequired", "(Z)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;", "GetSetConfirmationRequired_ZHandler")]
-				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetConfirmationRequired (bool a)
+				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetConfirmationRequired (bool confirmationRequired)
 				{
 					const string __id = "setConfirmationRequired.(Z)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;";
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					// The bool is converted to a JNI boolean; no other conversion happens here.
-					__args [0] = new JniArgumentValue (a);
+					__args [0] = new JniArgumentValue (confirmationRequired);
 					return global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 
@@ -97,32 +97,32 @@ namespace AndroidX.Biometric {
 				/// <summary>
 				/// Same forwarding as the other setters, with the flag passed through unchanged.
 				/// </summary>
-				static IntPtr n_SetConfirmationRequired_Z (IntPtr jnienv, IntPtr native__this, bool a)
+				static IntPtr n_SetConfirmationRequired_Z (IntPtr jnienv, IntPtr native__this, bool confirmationRequired)
 				{
 					global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-					return JNIEnv.ToLocalJniHandle (__this.SetConfirmationRequired (a));
+					return JNIEnv.ToLocalJniHandle (__this.SetConfirmationRequired (confirmationRequired));
 				}
 #pragma warning restore 0169
 
 				// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt.PromptInfo.Builder']/method[@name='setDescription' and count(parameter)=1 and parameter[1][@type='java.lang.CharSequence']]"
 				[Register ("setDescription", "(Ljava/lang/CharSequence;)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;", "GetSetDescription_Ljava_lang_CharSequence_Handler")]
-				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetDescription (global::Java.Lang.ICharSequence a)
+				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetDescription (global::Java.Lang.ICharSequence description)
 				{
 					const string __id = "setDescription.(Ljava/lang/CharSequence;)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;";
 					// Creates a new local reference for the text, or zero for null. The finally
 					// deletes it, even if the Java call throws.
-					IntPtr native_a = CharSequence.ToLocalJniHandle (a);
+					IntPtr native_description = CharSequence.ToLocalJniHandle (description);
 					try {
 						JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-						__args [0] = new JniArgumentValue (native_a);
+						__args [0] = new JniArgumentValue (native_description);
 						// The argument's local reference is still valid here, because deletion
 						// happens only in the finally.
 						return global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 					} finally {
 						// This method created the reference, so it deletes it here.
-						JNIEnv.DeleteLocalRef (native_a);
+						JNIEnv.DeleteLocalRef (native_description);
 						// Keeps the managed text alive until Java has finished reading it.
-						global::System.GC.KeepAlive (a);
+						global::System.GC.KeepAlive (description);
 					}
 				}
 
@@ -130,13 +130,13 @@ namespace AndroidX.Biometric {
 				/// String overload. It wraps the text in a Java string for one call, then disposes
 				/// the wrapper; a null string is passed as null.
 				/// </summary>
-				public global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetDescription (string a)
+				public global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetDescription (string description)
 				{
-					global::Java.Lang.String jls_a = a == null ? null : new global::Java.Lang.String (a);
-					var __ret = SetDescription (jls_a);
+					global::Java.Lang.String jls_description = description == null ? null : new global::Java.Lang.String (description);
+					var __ret = SetDescription (jls_description);
 					// Disposing drops only the managed wrapper's reference. Anything the Java
 					// builder stored stays reachable on the Java side.
-					jls_a?.Dispose ();
+					jls_description?.Dispose ();
 					return __ret;
 				}
 
@@ -153,23 +153,23 @@ namespace AndroidX.Biometric {
 				/// Java calls this for an overriding managed subclass. The text reference belongs
 				/// to the Java caller, so it is wrapped without ownership.
 				/// </summary>
-				static IntPtr n_SetDescription_Ljava_lang_CharSequence_ (IntPtr jnienv, IntPtr native__this, IntPtr native_a)
+				static IntPtr n_SetDescription_Ljava_lang_CharSequence_ (IntPtr jnienv, IntPtr native__this, IntPtr native_description)
 				{
 					global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-					global::Java.Lang.ICharSequence a = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_a, JniHandleOwnership.DoNotTransfer);
+					global::Java.Lang.ICharSequence description = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_description, JniHandleOwnership.DoNotTransfer);
 					// The returned builder goes back as a new local reference owned by the Java
 					// caller.
-					return JNIEnv.ToLocalJniHandle (__this.SetDescription (a));
+					return JNIEnv.ToLocalJniHandle (__this.SetDescription (description));
 				}
 #pragma warning restore 0169
 
 				// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt.PromptInfo.Builder']/method[@name='setDeviceCredentialAllowed' and count(parameter)=1 and parameter[1][@type='boolean']]"
 				[Register ("setDeviceCredentialAllowed", "(Z)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;", "GetSetDeviceCredentialAllowed_ZHandler")]
-				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetDeviceCredentialAllowed (bool a)
+				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetDeviceCredentialAllowed (bool deviceCredentialAllowed)
 				{
 					const string __id = "setDeviceCredentialAllowed.(Z)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;";
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (a);
+					__args [0] = new JniArgumentValue (deviceCredentialAllowed);
 					// The flag is passed unchanged. The Java builder, not this code, decides how
 					// it combines with the allowed authenticators.
 					return global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
@@ -184,28 +184,28 @@ namespace AndroidX.Biometric {
 					return cb_setDeviceCredentialAllowed_Z;
 				}
 
-				static IntPtr n_SetDeviceCredentialAllowed_Z (IntPtr jnienv, IntPtr native__this, bool a)
+				static IntPtr n_SetDeviceCredentialAllowed_Z (IntPtr jnienv, IntPtr native__this, bool deviceCredentialAllowed)
 				{
 					global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-					return JNIEnv.ToLocalJniHandle (__this.SetDeviceCredentialAllowed (a));
+					return JNIEnv.ToLocalJniHandle (__this.SetDeviceCredentialAllowed (deviceCredentialAllowed));
 				}
 #pragma warning restore 0169
 
 				// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt.PromptInfo.Builder']/method[@name='setNegativeButtonText' and count(parameter)=1 and parameter[1][@type='java.lang.CharSequence']]"
 				[Register ("setNegativeButtonText", "(Ljava/lang/CharSequence;)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;", "GetSetNegativeButtonText_Ljava_lang_CharSequence_Handler")]
-				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetNegativeButtonText (global::Java.Lang.ICharSequence a)
+				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetNegativeButtonText (global::Java.Lang.ICharSequence negativeButtonText)
 				{
 					const string __id = "setNegativeButtonText.(Ljava/lang/CharSequence;)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;";
 					// Same local reference lifetime as SetDescription: it is created here and
 					// deleted in the finally.
-					IntPtr native_a = CharSequence.ToLocalJniHandle (a);
+					IntPtr native_negativeButtonText = CharSequence.ToLocalJniHandle (negativeButtonText);
 					try {
 						JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-						__args [0] = new JniArgumentValue (native_a);
+						__args [0] = new JniArgumentValue (native_negativeButtonText);
 						return global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 					} finally {
-						JNIEnv.DeleteLocalRef (native_a);
-						global::System.GC.KeepAlive (a);
+						JNIEnv.DeleteLocalRef (native_negativeButtonText);
+						global::System.GC.KeepAlive (negativeButtonText);
 					}
 				}
 
@@ -213,11 +213,11 @@ namespace AndroidX.Biometric {
 				/// String overload: a temporary Java string is disposed after the call, and null
 				/// stays null.
 				/// </summary>
-				public global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetNegativeButtonText (string a)
+				public global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetNegativeButtonText (string negativeButtonText)
 				{
-					global::Java.Lang.String jls_a = a == null ? null : new global::Java.Lang.String (a);
-					var __ret = SetNegativeButtonText (jls_a);
-					jls_a?.Dispose ();
+					global::Java.Lang.String jls_negativeButtonText = negativeButtonText == null ? null : new global::Java.Lang.String (negativeButtonText);
+					var __ret = SetNegativeButtonText (jls_negativeButtonText);
+					jls_negativeButtonText?.Dispose ();
 					return __ret;
 				}
 
@@ -230,29 +230,29 @@ namespace AndroidX.Biometric {
 					return cb_setNegativeButtonText_Ljava_lang_CharSequence_;
 				}
 
-				static IntPtr n_SetNegativeButtonText_Ljava_lang_CharSequence_ (IntPtr jnienv, IntPtr native__this, IntPtr native_a)
+				static IntPtr n_SetNegativeButtonText_Ljava_lang_CharSequence_ (IntPtr jnienv, IntPtr native__this, IntPtr native_negativeButtonText)
 				{
 					global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 					// The caller's reference is wrapped without ownership; Java releases it.
-					global::Java.Lang.ICharSequence a = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_a, JniHandleOwnership.DoNotTransfer);
-					return JNIEnv.ToLocalJniHandle (__this.SetNegativeButtonText (a));
+					global::Java.Lang.ICharSequence negativeButtonText = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_negativeButtonText, JniHandleOwnership.DoNotTransfer);
+					return JNIEnv.ToLocalJniHandle (__this.SetNegativeButtonText (negativeButtonText));
 				}
 #pragma warning restore 0169
 
 				// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt.PromptInfo.Builder']/method[@name='setSubtitle' and count(parameter)=1 and parameter[1][@type='java.lang.CharSequence']]"
 				[Register ("setSubtitle", "(Ljava/lang/CharSequence;)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;", "GetSetSubtitle_Ljava_lang_CharSequence_Handler")]
-				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetSubtitle (global::Java.Lang.ICharSequence a)
+				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetSubtitle (global::Java.Lang.ICharSequence subtitle)
 				{
 					const string __id = "setSubtitle.(Ljava/lang/CharSequence;)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;";
 					// Same local reference lifetime as SetDescription.
-					IntPtr native_a = CharSequence.ToLocalJniHandle (a);
+					IntPtr native_subtitle = CharSequence.ToLocalJniHandle (subtitle);
 					try {
 						JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-						__args [0] = new JniArgumentValue (native_a);
+						__args [0] = new JniArgumentValue (native_subtitle);
 						return global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 					} finally {
-						JNIEnv.DeleteLocalRef (native_a);
-						global::System.GC.KeepAlive (a);
+						JNIEnv.DeleteLocalRef (native_subtitle);
+						global::System.GC.KeepAlive (subtitle);
 					}
 				}
 
@@ -260,11 +260,11 @@ namespace AndroidX.Biometric {
 				/// String overload: a temporary Java string is disposed after the call, and null
 				/// stays null.
 				/// </summary>
-				public global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetSubtitle (string a)
+				public global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetSubtitle (string subtitle)
 				{
-					global::Java.Lang.String jls_a = a == null ? null : new global::Java.Lang.String (a);
-					var __ret = SetSubtitle (jls_a);
-					jls_a?.Dispose ();
+					global::Java.Lang.String jls_subtitle = subtitle == null ? null : new global::Java.Lang.String (subtitle);
+					var __ret = SetSubtitle (jls_subtitle);
+					jls_subtitle?.Dispose ();
 					return __ret;
 				}
 
@@ -277,28 +277,28 @@ namespace AndroidX.Biometric {
 					return cb_setSubtitle_Ljava_lang_CharSequence_;
 				}
 
-				static IntPtr n_SetSubtitle_Ljava_lang_CharSequence_ (IntPtr jnienv, IntPtr native__this, IntPtr native_a)
+				static IntPtr n_SetSubtitle_Ljava_lang_CharSequence_ (IntPtr jnienv, IntPtr native__this, IntPtr native_subtitle)
 				{
 					global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-					global::Java.Lang.ICharSequence a = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_a, JniHandleOwnership.DoNotTransfer);
-					return JNIEnv.ToLocalJniHandle (__this.SetSubtitle (a));
+					global::Java.Lang.ICharSequence subtitle = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_subtitle, JniHandleOwnership.DoNotTransfer);
+					return JNIEnv.ToLocalJniHandle (__this.SetSubtitle (subtitle));
 				}
 #pragma warning restore 0169
 
 				// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt.PromptInfo.Builder']/method[@name='setTitle' and count(parameter)=1 and parameter[1][@type='java.lang.CharSequence']]"
 				[Register ("setTitle", "(Ljava/lang/CharSequence;)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;", "GetSetTitle_Ljava_lang_CharSequence_Handler")]
-				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetTitle (global::Java.Lang.ICharSequence a)
+				public virtual unsafe global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetTitle (global::Java.Lang.ICharSequence title)
 				{
 					const string __id = "setTitle.(Ljava/lang/CharSequence;)Landroidx/biometric/BiometricPrompt$PromptInfo$Builder;";
 					// Same local reference lifetime as SetDescription.
-					IntPtr native_a = CharSequence.ToLocalJniHandle (a);
+					IntPtr native_title = CharSequence.ToLocalJniHandle (title);
 					try {
 						JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-						__args [0] = new JniArgumentValue (native_a);
+						__args [0] = new JniArgumentValue (native_title);
 						return global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 					} finally {
-						JNIEnv.DeleteLocalRef (native_a);
-						global::System.GC.KeepAlive (a);
+						JNIEnv.DeleteLocalRef (native_title);
+						global::System.GC.KeepAlive (title);
 					}
 				}
 
@@ -306,11 +306,11 @@ namespace AndroidX.Biometric {
 				/// String overload: a temporary Java string is disposed after the call, and null
 				/// stays null.
 				/// </summary>
-				public global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetTitle (string a)
+				public global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder SetTitle (string title)
 				{
-					global::Java.Lang.String jls_a = a == null ? null : new global::Java.Lang.String (a);
-					var __ret = SetTitle (jls_a);
-					jls_a?.Dispose ();
+					global::Java.Lang.String jls_title = title == null ? null : new global::Java.Lang.String (title);
+					var __ret = SetTitle (jls_title);
+					jls_title?.Dispose ();
 					return __ret;
 				}
 
@@ -323,11 +323,11 @@ namespace AndroidX.Biometric {
 					return cb_setTitle_Ljava_lang_CharSequence_;
 				}
 
-				static IntPtr n_SetTitle_Ljava_lang_CharSequence_ (IntPtr jnienv, IntPtr native__this, IntPtr native_a)
+				static IntPtr n_SetTitle_Ljava_lang_CharSequence_ (IntPtr jnienv, IntPtr native__this, IntPtr native_title)
 				{
 					global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-					global::Java.Lang.ICharSequence a = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_a, JniHandleOwnership.DoNotTransfer);
-					return JNIEnv.ToLocalJniHandle (__this.SetTitle (a));
+					global::Java.Lang.ICharSequence title = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_title, JniHandleOwnership.DoNotTransfer);
+					return JNIEnv.ToLocalJniHandle (__this.SetTitle (title));
 				}
 #pragma warning restore 0169
 

@@ -10,7 +10,7 @@ namespace AndroidX.Biometric {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt']/method[@name='authenticate' and count(parameter)=1 and parameter[1][@type='androidx.biometric.BiometricPrompt.PromptInfo']]"
 		[Register ("authenticate", "(Landroidx/biometric/BiometricPrompt$PromptInfo;)V", "GetAuthenticate_Landroidx_biometric_BiometricPrompt_PromptInfo_Handler")]
-		public virtual unsafe void Authenticate (global::AndroidX.Biometric.BiometricPrompt.PromptInfo a)
+		public virtual unsafe void Authenticate (global::AndroidX.Biometric.BiometricPrompt.PromptInfo info)
 		{
 			// The id joins the Java method name and its JNI signature. Both must match the
 			// Register attribute above, or the method lookup fails.
@@ -19,12 +19,12 @@ namespace AndroidX.Biometric {
 				// One slot per Java parameter. The stack buffer only has to live for this call.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null managed argument is sent as a zero handle, which Java receives as null.
-				__args [0] = new JniArgumentValue ((a == null) ? IntPtr.Zero : ((global::Java.Lang.Object) a).Handle);
+				__args [0] = new JniArgumentValue ((info == null) ? IntPtr.Zero : ((global::Java.Lang.Object) info).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// Keeps the managed wrapper reachable until the Java call returns, so its handle
 				// is not released while Java still uses it.
-				global::System.GC.KeepAlive (a);
+				global::System.GC.KeepAlive (info);
 			}
 		}
 
@@ -49,31 +49,31 @@ namespace AndroidX.Biometric {
 		/// Entry point when Java calls authenticate on an object backed by a managed subclass. It
 		/// forwards to the managed virtual so the override runs.
 		/// </summary>
-		static void n_Authenticate_Landroidx_biometric_BiometricPrompt_PromptInfo_ (IntPtr jnienv, IntPtr native__this, IntPtr native_a)
+		static void n_Authenticate_Landroidx_biometric_BiometricPrompt_PromptInfo_ (IntPtr jnienv, IntPtr native__this, IntPtr native_info)
 		{
 			// DoNotTransfer is used because these references belong to the calling Java frame, so
 			// the wrappers must not delete them.
 			global::AndroidX.Biometric.BiometricPrompt __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::AndroidX.Biometric.BiometricPrompt.PromptInfo a = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo> (native_a, JniHandleOwnership.DoNotTransfer);
-			__this.Authenticate (a);
+			global::AndroidX.Biometric.BiometricPrompt.PromptInfo info = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo> (native_info, JniHandleOwnership.DoNotTransfer);
+			__this.Authenticate (info);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.biometric']/class[@name='BiometricPrompt']/method[@name='authenticate' and count(parameter)=2 and parameter[1][@type='androidx.biometric.BiometricPrompt.PromptInfo'] and parameter[2][@type='androidx.biometric.BiometricPrompt.CryptoObject']]"
 		[Register ("authenticate", "(Landroidx/biometric/BiometricPrompt$PromptInfo;Landroidx/biometric/BiometricPrompt$CryptoObject;)V", "GetAuthenticate_Landroidx_biometric_BiometricPrompt_PromptInfo_Landroidx_biometric_BiometricPrompt_CryptoObject_Handler")]
-		public virtual unsafe void Authenticate (global::AndroidX.Biometric.BiometricPrompt.PromptInfo a, global::AndroidX.Biometric.BiometricPrompt.CryptoObject b)
+		public virtual unsafe void Authenticate (global::AndroidX.Biometric.BiometricPrompt.PromptInfo info, global::AndroidX.Biometric.BiometricPrompt.CryptoObject crypto)
 		{
 			const string __id = "authenticate.(Landroidx/biometric/BiometricPrompt$PromptInfo;Landroidx/biometric/BiometricPrompt$CryptoObject;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((a == null) ? IntPtr.Zero : ((global::Java.Lang.Object) a).Handle);
+				__args [0] = new JniArgumentValue ((info == null) ? IntPtr.Zero : ((global::Java.Lang.Object) info).Handle);
 				// Same null-to-zero rule as the prompt info; passing no crypto object is allowed
 				// here.
-				__args [1] = new JniArgumentValue ((b == null) ? IntPtr.Zero : ((global::Java.Lang.Object) b).Handle);
+				__args [1] = new JniArgumentValue ((crypto == null) ? IntPtr.Zero : ((global::Java.Lang.Object) crypto).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
-				global::System.GC.KeepAlive (a);
-				global::System.GC.KeepAlive (b);
+				global::System.GC.KeepAlive (info);
+				global::System.GC.KeepAlive (crypto);
 			}
 		}
 
@@ -86,12 +86,12 @@ namespace AndroidX.Biometric {
 			return cb_authenticate_Landroidx_biometric_BiometricPrompt_PromptInfo_Landroidx_biometric_BiometricPrompt_CryptoObject_;
 		}
 
-		static void n_Authenticate_Landroidx_biometric_BiometricPrompt_PromptInfo_Landroidx_biometric_BiometricPrompt_CryptoObject_ (IntPtr jnienv, IntPtr native__this, IntPtr native_a, IntPtr native_b)
+		static void n_Authenticate_Landroidx_biometric_BiometricPrompt_PromptInfo_Landroidx_biometric_BiometricPrompt_CryptoObject_ (IntPtr jnienv, IntPtr native__this, IntPtr native_info, IntPtr native_crypto)
 		{
 			global::AndroidX.Biometric.BiometricPrompt __this = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::AndroidX.Biometric.BiometricPrompt.PromptInfo a = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo> (native_a, JniHandleOwnership.DoNotTransfer);
-			global::AndroidX.Biometric.BiometricPrompt.CryptoObject b = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.CryptoObject> (native_b, JniHandleOwnership.DoNotTransfer);
-			__this.Authenticate (a, b);
+			global::AndroidX.Biometric.BiometricPrompt.PromptInfo info = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.PromptInfo> (native_info, JniHandleOwnership.DoNotTransfer);
+			global::AndroidX.Biometric.BiometricPrompt.CryptoObject crypto = global::Java.Lang.Object.GetObject<global::AndroidX.Biometric.BiometricPrompt.CryptoObject> (native_crypto, JniHandleOwnership.DoNotTransfer);
+			__this.Authenticate (info, crypto);
 		}
 #pragma warning restore 0169
 

@@ -38,9 +38,9 @@ namespace AndroidX.Biometric.Tests {
 			Hear ("failed", base.OnAuthenticationFailed);
 		}
 
-		public override void OnAuthenticationError (int code, global::Java.Lang.ICharSequence message)
+		public override void OnAuthenticationError (int errorCode, global::Java.Lang.ICharSequence errorMessage)
 		{
-			Hear ($"error {code}: {message}", () => base.OnAuthenticationError (code, message));
+			Hear ($"error {errorCode}: {errorMessage}", () => base.OnAuthenticationError (errorCode, errorMessage));
 		}
 	}
 
