@@ -101,7 +101,7 @@ namespace AndroidX.Biometric {
 				const string __id = "onAuthenticationSucceeded.(Landroidx/biometric/BiometricPrompt$AuthenticationResult;)V";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue ((result == null) ? IntPtr.Zero : ((global::Java.Lang.Object) result).Handle);
+					__args [0] = new JniArgumentValue ((result == null) ? IntPtr.Zero : result.Handle);
 					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 				} finally {
 					global::System.GC.KeepAlive (result);

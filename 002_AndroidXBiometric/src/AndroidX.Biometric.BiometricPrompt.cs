@@ -19,7 +19,7 @@ namespace AndroidX.Biometric {
 				// One slot per Java parameter. The stack buffer only has to live for this call.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null managed argument is sent as a zero handle, which Java receives as null.
-				__args [0] = new JniArgumentValue ((info == null) ? IntPtr.Zero : ((global::Java.Lang.Object) info).Handle);
+				__args [0] = new JniArgumentValue ((info == null) ? IntPtr.Zero : info.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// Keeps the managed wrapper reachable until the Java call returns, so its handle
@@ -66,10 +66,10 @@ namespace AndroidX.Biometric {
 			const string __id = "authenticate.(Landroidx/biometric/BiometricPrompt$PromptInfo;Landroidx/biometric/BiometricPrompt$CryptoObject;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((info == null) ? IntPtr.Zero : ((global::Java.Lang.Object) info).Handle);
+				__args [0] = new JniArgumentValue ((info == null) ? IntPtr.Zero : info.Handle);
 				// Same null-to-zero rule as the prompt info; passing no crypto object is allowed
 				// here.
-				__args [1] = new JniArgumentValue ((crypto == null) ? IntPtr.Zero : ((global::Java.Lang.Object) crypto).Handle);
+				__args [1] = new JniArgumentValue ((crypto == null) ? IntPtr.Zero : crypto.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				global::System.GC.KeepAlive (info);
